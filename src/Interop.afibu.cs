@@ -2,9 +2,134 @@ using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using ComClassInterfaceType = System.Runtime.InteropServices.ClassInterfaceType;
 
 namespace afibu
 {
+    [Guid("BAA4DBB0-E7FF-4C52-8B44-2BD6C907A43A")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface IRWKontoAuflistung
+    {
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Currency)]
+        decimal get_m_AB(int jahr);
+
+        [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Currency)]
+        decimal get_m_Soll(int jahr);
+
+        [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Currency)]
+        decimal get_m_Haben(int jahr);
+
+        [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Currency)]
+        decimal get_m_Umbuchung(int jahr);
+    }
+
+    [Guid("C7D67748-50F1-4A70-A3F8-9611CAEAAE1B")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface IRwBilanzInfo
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void LoadBilanz(int mandant, int mandantSchema, int bilanzSchema, DateTime wjDatum, int periodeBis, [In] short bilanzArt, [In] int anzahlJahre, [In] int konsolidierung, [In] int Auswertungskreis);
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void ReloadAll();
+
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void GetFirstBilanzPosition(ref int pos, int jahreZuBeachten);
+
+        [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void GetNextBilanzPosition(int curPos, ref int nextpos, int jahreZuBeachten);
+
+        [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void GetPos(int bpos, [MarshalAs(UnmanagedType.BStr)] ref string format, [MarshalAs(UnmanagedType.BStr)] ref string gliederung, [MarshalAs(UnmanagedType.BStr)] ref string bezeichnung, [MarshalAs(UnmanagedType.Currency)] ref decimal wert, [MarshalAs(UnmanagedType.Currency)] ref decimal vjwert);
+
+        [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void GetPos5Jahre(int bpos, [MarshalAs(UnmanagedType.BStr)] ref string format, [MarshalAs(UnmanagedType.BStr)] ref string gliederung, [MarshalAs(UnmanagedType.BStr)] ref string bezeichnung, [MarshalAs(UnmanagedType.Currency)] ref decimal wert, [MarshalAs(UnmanagedType.Currency)] ref decimal wert1, [MarshalAs(UnmanagedType.Currency)] ref decimal wert2, [MarshalAs(UnmanagedType.Currency)] ref decimal wert3, [MarshalAs(UnmanagedType.Currency)] ref decimal wert4);
+
+        [DispId(9)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        string get_m_Bereich(int bilanzPosition);
+    }
+
+    [Guid("6B77D53F-B21A-4C98-B2EF-7B233B7EED89")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface IRwBuchung
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void SeekKontierZeile(int pos);
+
+        [DispId(19)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void SplitBetraege([MarshalAs(UnmanagedType.BStr)] string waehrung, ref double bruttobetrag, [MarshalAs(UnmanagedType.BStr)] ref string stsl1, [MarshalAs(UnmanagedType.Currency)] ref decimal betrag1, [MarshalAs(UnmanagedType.BStr)] ref string stsl2, [MarshalAs(UnmanagedType.Currency)] ref decimal betrag2, [MarshalAs(UnmanagedType.BStr)] ref string stsl3, [MarshalAs(UnmanagedType.Currency)] ref decimal betrag3);
+
+        [DispId(23)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        string get_m_FreiesFeld(int nummer);
+
+        [DispId(25)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void Refresh();
+    }
+
+    [Guid("92FDB833-923A-49BC-9901-C3070A4D36C2")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface IRwBuchungsImport
+    {
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_FirstErrorDescription([MarshalAs(UnmanagedType.BStr)] out string str_Format, out int l_SG);
+
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_NextErrorDescription([MarshalAs(UnmanagedType.BStr)] out string str_Format, out int l_SG);
+    }
+
+    [Guid("3700AB0F-688C-48A4-9F86-254AA8F6FC79")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface IRwBuchungsabgleich
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void DoAbgleich(int mandnr, DateTime wjDatum, DateTime periodeBis, [MarshalAs(UnmanagedType.BStr)] string fileName);
+    }
+
+    [Guid("F0818139-D2EB-45D1-BA34-DC970221A66D")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface IRwBuchungskreisTool
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void SetBuchungskreis(int bukreis, byte check);
+    }
+
     /// <summary>
     /// Each Guid here is the interface ID used in QueryInterface and must match the component's
     /// type library. Dual interfaces are also called through the vtable in declaration order, so
@@ -287,6 +412,13 @@ namespace afibu
         void GetFesterTermin([In] int index, out int Von, out int Bis, out int Folgedatum, out int monat);
     }
 
+    [ComImport]
+    [Guid("BAA4DBB0-E7FF-4C52-8B44-2BD6C907A43A")]
+    [CoClass(typeof(RWKontoAuflistungClass))]
+    public interface RWKontoAuflistung : IRWKontoAuflistung
+    {
+    }
+
     /// <summary>
     /// ComImport with FCanCreate lets new RWKontoAuflistungClass() call CoCreateInstance with this
     /// class Guid. If the component is not registered, construction throws COMException.
@@ -320,6 +452,13 @@ namespace afibu
         [DispId(8)]
         [return: MarshalAs(UnmanagedType.Currency)]
         public extern virtual decimal get_m_Umbuchung(int jahr);
+    }
+
+    [ComImport]
+    [Guid("C7D67748-50F1-4A70-A3F8-9611CAEAAE1B")]
+    [CoClass(typeof(RwBilanzInfoClass))]
+    public interface RwBilanzInfo : IRwBilanzInfo
+    {
     }
 
     /// <summary>
@@ -380,6 +519,21 @@ namespace afibu
         public extern virtual string get_m_Bereich(int bilanzPosition);
     }
 
+    [Guid("C69AA526-51B5-4B31-A687-48EB2722BDD2")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface RwBilanzItem
+    {
+    }
+
+    [ComImport]
+    [Guid("6B77D53F-B21A-4C98-B2EF-7B233B7EED89")]
+    [CoClass(typeof(RwBuchungClass))]
+    public interface RwBuchung : IRwBuchung
+    {
+    }
+
     [ClassInterface(ComClassInterfaceType.None)]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -408,6 +562,13 @@ namespace afibu
         public extern virtual void Refresh();
     }
 
+    [ComImport]
+    [Guid("92FDB833-923A-49BC-9901-C3070A4D36C2")]
+    [CoClass(typeof(RwBuchungsImportClass))]
+    public interface RwBuchungsImport : IRwBuchungsImport
+    {
+    }
+
     [ClassInterface(ComClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("1BB5D6CD-F4AF-11D2-AEE7-000083F3B333")]
@@ -433,6 +594,13 @@ namespace afibu
     }
 
     [ComImport]
+    [Guid("3700AB0F-688C-48A4-9F86-254AA8F6FC79")]
+    [CoClass(typeof(RwBuchungsabgleichClass))]
+    public interface RwBuchungsabgleich : IRwBuchungsabgleich
+    {
+    }
+
+    [ComImport]
     [ClassInterface(ComClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("D0772C74-ACF4-4858-84DF-6FCD55581034")]
@@ -447,6 +615,13 @@ namespace afibu
     }
 
     [ComImport]
+    [Guid("F0818139-D2EB-45D1-BA34-DC970221A66D")]
+    [CoClass(typeof(RwBuchungskreisToolClass))]
+    public interface RwBuchungskreisTool : IRwBuchungskreisTool
+    {
+    }
+
+    [ComImport]
     [Guid("EB7EFACE-4BD0-49F8-BB5B-93B30BF6DA76")]
     [ClassInterface(ComClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -458,6 +633,20 @@ namespace afibu
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual void SetBuchungskreis(int bukreis, byte check);
+    }
+
+    [Guid("CDA5A4A8-5039-404F-B792-B7C6C5C577B8")]
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
+    public interface RwFibuKonto
+    {
+    }
+
+    [ComImport]
+    [Guid("1BB5D6C9-F4AF-11D2-AEE7-000083F3B333")]
+    public interface RwOP : IRwOP
+    {
     }
 
 }
