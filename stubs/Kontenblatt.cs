@@ -12,7 +12,7 @@ public class Kontenblatt : IRwKontenblatt
     {
         zeile = Zeilen.FirstOrDefault(z => z["Konto"] == konto
             && int.Parse(z["Periode"]) >= periodevon && int.Parse(z["Periode"]) <= periodeBis
-            && (buchungskreis == null || z["Buchungskreis"] == buchungskreis.ToString())
+            && (buchungskreis == null || int.Parse(z["Buchungskreis"]) == buchungskreis)
             && (tool == null || tool.Gewaehlt.Contains(int.Parse(z["Buchungskreis"]))));
     }
 
