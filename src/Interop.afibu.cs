@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using ComClassInterfaceType = System.Runtime.InteropServices.ClassInterfaceType;
 
 namespace afibu
 {
@@ -424,7 +423,7 @@ namespace afibu
     /// class Guid. If the component is not registered, construction throws COMException.
     /// </summary>
     [ComImport]
-    [ClassInterface(ComClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("0098B1BF-E28F-4158-A444-3885AAEF4912")]
     public class RWKontoAuflistungClass : IRWKontoAuflistung, RWKontoAuflistung
@@ -464,7 +463,7 @@ namespace afibu
     /// <summary>
     /// Creating this class with new activates the COM class registered under this Guid.
     /// </summary>
-    [ClassInterface(ComClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("0B537765-6C38-11D2-ADF1-000083F3B333")]
@@ -534,7 +533,7 @@ namespace afibu
     {
     }
 
-    [ClassInterface(ComClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("36C1465A-9875-452A-8D9A-23E24EBE0930")]
@@ -569,7 +568,7 @@ namespace afibu
     {
     }
 
-    [ClassInterface(ComClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("1BB5D6CD-F4AF-11D2-AEE7-000083F3B333")]
     [ComImport]
@@ -601,7 +600,7 @@ namespace afibu
     }
 
     [ComImport]
-    [ClassInterface(ComClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("D0772C74-ACF4-4858-84DF-6FCD55581034")]
     public class RwBuchungsabgleichClass : IRwBuchungsabgleich, RwBuchungsabgleich
@@ -623,7 +622,7 @@ namespace afibu
 
     [ComImport]
     [Guid("EB7EFACE-4BD0-49F8-BB5B-93B30BF6DA76")]
-    [ClassInterface(ComClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class RwBuchungskreisToolClass : IRwBuchungskreisTool, RwBuchungskreisTool
     {
