@@ -151,7 +151,7 @@ namespace afibu
 
         [DispId(5)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        int get_IsVerdichtKonto([MarshalAs(UnmanagedType.BStr)] string __MIDL__IRwFibuWJ0000);
+        int get_IsVerdichtKonto([MarshalAs(UnmanagedType.BStr)] string kontoNr);
 
         [DispId(14)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -179,7 +179,7 @@ namespace afibu
         /// </summary>
         [DispId(1610743834)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        int get_IsInWJ(DateTime __MIDL__IRwFibuWJ0001);
+        int get_IsInWJ(DateTime datum);
 
         /// <summary>
         /// The returned object is a runtime-callable wrapper around a COM object. It holds a COM
@@ -266,7 +266,7 @@ namespace afibu
         [DispId(11)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Currency)]
-        decimal get_m_SkontoProzentSatzStufe(int __MIDL__IRwOP0000);
+        decimal get_m_SkontoProzentSatzStufe(int stufe);
 
         [DispId(23)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
